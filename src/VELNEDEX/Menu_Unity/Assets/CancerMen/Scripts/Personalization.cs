@@ -1,7 +1,7 @@
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine;
-using devilco.services;
+using calvolor.services;
 [RequireComponent(typeof(PanelScript))]
 public class Personalization : MonoBehaviour
 {
@@ -1372,7 +1372,7 @@ public class Personalization : MonoBehaviour
              PlayerPrefs.SetInt("AddStatsHP", _hPAddStats);
             PlayerPrefs.SetInt("PointHP", _pointHP);
             PlayerPrefs.SetInt("Point", _stats.PlayerPoint);
-            PlayerPrefs.SetInt("Health", _stats.PlayerHP);
+            PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
         }
     }
 
@@ -1388,7 +1388,7 @@ public class Personalization : MonoBehaviour
              PlayerPrefs.SetInt("AddStatsDefence", _defenceAddStats);
             PlayerPrefs.SetInt("PointDefence", _pointDefence);
             PlayerPrefs.SetInt("Point", _stats.PlayerPoint);
-            PlayerPrefs.SetFloat("Defence", _stats.PlayerDefenceStandart);
+            PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
         }
     }
 
@@ -1421,8 +1421,8 @@ public class Personalization : MonoBehaviour
 
             PlayerPrefs.SetInt("Point", _stats.PlayerPoint);
             PlayerPrefs.SetInt("Damage", _stats.PlayerDamage);
-            PlayerPrefs.SetInt("Health", _stats.PlayerHP);
-            PlayerPrefs.SetFloat("Defence", _stats.PlayerDefenceStandart);
+            PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
+            PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
 
             _stats.Skill_01_Damage = _stats.PlayerDamage;
             _stats.Skill_02_Damage = _stats.PlayerDamage;
