@@ -6,6 +6,7 @@ public class AI_Enemy_01: MonoBehaviour {
     [SerializeField]
     private Transform _targetPlayer, _targetEnemyOne, _targetEnemyTwo, _targetEnemyThree, _targetEnemyFour, _targetEnemyFive, _targetEnemySix;
     private Transform _target, _thisPosition;
+    private AI_Enemy_01 _targetEnemy;
     private UnityEngine.AI.NavMeshAgent _agent;
     [SerializeField]
     private bool _enemyFatLow, _enemySlimLow, _enemyFatHight, _enemySlimHight, _enemyFarmBoss, _enemyBarnBoss;
@@ -375,6 +376,7 @@ public class AI_Enemy_01: MonoBehaviour {
                     }
                 }
             }
+            Destroy(gameObject);
         }
 
         if(_timerBool == true)
@@ -493,12 +495,31 @@ public class AI_Enemy_01: MonoBehaviour {
 
     void Atack()
     {
-        
+        if (_target == _targetPlayer)
+        {
+            _randDefence = Random.Range(1, 100);
+            if (_stats.PlayerDefence <= _randDefence)
+            {
+                _stats.PlayerHP -= _damage;
+            }
+            if (_stats.PlayerHP <= 0)
+            {
+                _wlSystem.Loose = true;
+            }
+        }
+        else if (_targetEnemy != null)
+        {
+            _targetEnemy.EnemyHP -= _damage;
+        }
     }
 
     void CurrentEnemyHP()
     {
-           
+        _targetEnemy = null;
+        if (_target != null)
+        {
+            _targetEnemy = _target.GetComponent<AI_Enemy_01>();
+        }
     }
 
 
@@ -560,7 +581,7 @@ public class AI_Enemy_01: MonoBehaviour {
     {
         if (_stats.PlayerLevel == l)
         {
-            _stats.PlayerEXP += i;
+            _stats.PlayerCoins += i;
         }
     }
 

@@ -2392,6 +2392,7 @@ public class PlayerAtack : MonoBehaviour
 
             _timerBoolBlockEnable = false;
             _timerBoolBlock = false;
+            _sounds.BlockAudio = true;
             Ray _ray = _cameraAtack.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2));
             if (Physics.Raycast(_ray, out _hit, _maxDistance, _layerMask))
             {

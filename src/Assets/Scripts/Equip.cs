@@ -156,21 +156,18 @@ public class Equip : MonoBehaviour
         }
         else if (_currHelmet == 1)
         {
-            _defaultHelmet.SetActive(false);
             _oneHelmet.SetActive(true);
             _twoHelmet.SetActive(false);
             _threeHelmet.SetActive(false);
         }
         else if (_currHelmet == 2)
         {
-            _defaultHelmet.SetActive(false);
             _oneHelmet.SetActive(false);
             _twoHelmet.SetActive(true);
             _threeHelmet.SetActive(false);
         }
         else if (_currHelmet == 3)
         {
-            _defaultHelmet.SetActive(false);
             _oneHelmet.SetActive(false);
             _twoHelmet.SetActive(false);
             _threeHelmet.SetActive(true);
