@@ -110,6 +110,33 @@ public static partial class Host
             Item("FixCameraObject", new Vector3(6, 0, 0)).layer = WallLayer;
             Add<FixCamera>(player, ("_cameraAtack", atackCamera));
         };
+
+        // Three AI_Enemy_01 (a plain one and the two boss kinds) fight each other and the player.
+        _builders["Arena"] = () =>
+        {
+            FightBase(3);
+            GameObject player = Make("Player", "Player");
+            SphereCollider playerCollider = Add<SphereCollider>(player);
+            playerCollider.radius = 1.25f;
+            List<AI_Enemy_01> enemies = new List<AI_Enemy_01>();
+            foreach (string kind in new[] { "Fat_Low", "Farm_Boss", "Barn_Boss" })
+            {
+                GameObject go = Enemy(kind, new Vector3(6 * enemies.Count - 6, 0, 10), 1.25f);
+                go.tag = "Enemy";
+                enemies.Add(Add<AI_Enemy_01>(go, ("_enemy" + kind.Replace("_", ""), true), ("_itemGetText", Add<Text>(Make(kind + "_Text"))),
+                    ("_targetPlayer", player.transform), ("_colliderPlayer", playerCollider)));
+            }
+            string[] slots = { "One", "Two", "Three", "Four", "Five", "Six" };
+            foreach (AI_Enemy_01 ai in enemies)
+            {
+                List<AI_Enemy_01> others = enemies.FindAll(e => e != ai);
+                for (int i = 0; i < slots.Length; i++)
+                {
+                    Set(ai, "_targetEnemy" + slots[i], others[i % 2].transform);
+                    Set(ai, "_collider" + slots[i], others[i % 2].GetComponent<Collider>());
+                }
+            }
+        };
     }
 
     // What every fight has: Stats, TimerBoss, the Canvas with its 3 s countdown, and the World counting the enemies.
@@ -123,8 +150,8 @@ public static partial class Host
         return world;
     }
 
-    // An enemy's trigger (radius 1, as the player's) meets its target's within the distance (2) at which it stops
-    // chasing and strikes.
+    // An enemy's trigger (radius 1, as the player's; 1.25 for AI_Enemy_01, whose reach is 2.5) meets its target's
+    // within the distance at which it stops chasing and strikes.
     private static GameObject Enemy(string name, Vector3 at, float radius = 1f)
     {
         GameObject go = Item(name, at, radius);
