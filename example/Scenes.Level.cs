@@ -44,6 +44,8 @@ public static partial class Host
                 enemies.Add((go.name.Replace("_", ""), ai));
             }
 
+            // The attack camera is on the player, so that it goes and looks where the player does (no hierarchy in the
+            // stand-in); the dodge cameras only give the four directions.
             GameObject player = Make("Player", "Player");
             player.layer = PlayerLayer;
             Camera atackCamera = Add<Camera>(player);
