@@ -6,6 +6,8 @@ using UnityEngine.UI;
 
 public static partial class Host
 {
+    private static readonly string[] _armour = { "Helmet", "Chest", "Pants", "Boots" };
+
     private static void RegisterScenes()
     {
         RegisterMenuScenes();
@@ -16,6 +18,7 @@ public static partial class Host
     {
         _builders["Menu"] = BuildMenu;
         _builders["ChoseLevel"] = BuildChoseLevel;
+        _builders["Shop"] = BuildShop;
     }
 
     // The three areas change with a swipe; Analytics and TimerBoss are kept across scenes once made.
@@ -55,6 +58,26 @@ public static partial class Host
             ("_choseLevelClickSounds", Asset<AudioClip>("ChoseLevelClick")));
     }
 
+    // Tier One costs 500 and tier Two 1500; the last panel asks for confirmation.
+    private static void BuildShop()
+    {
+        MakeStats();
+        foreach (string part in _armour)
+        {
+            foreach (string tier in new[] { "One", "Two" })
+            {
+                MakeText($"{tier}_{part}_Price_Text", tier == "One" ? "500" : "1500");
+                MakeImage($"{tier}_{part}_Button");
+            }
+        }
+        GameObject shop = Make("Shop");
+        Add<PanelScript>(shop, ("_panels", MakePanels("Main_Panel", "Helmet_Panel", "Chest_Panel", "Pants_Panel", "Boots_Panel", "Confirm_Panel")));
+        Shop script = Add<Shop>(shop, FigureTexts());
+        Set(script, "_Buy", Asset<Material>("Buy"));
+        Set(script, "_shopClickSounds", Asset<AudioClip>("ShopClick"));
+        Set(script, "_shopBuySounds", Asset<AudioClip>("ShopBuy"));
+    }
+
     private static Stats MakeStats() => Add<Stats>(Make("Stats", "Stats"));
 
     private static Text MakeText(string name, string text = "")
@@ -75,4 +98,11 @@ public static partial class Host
         }
         return panels;
     }
+
+    // The figures that Shop and Personalization both show.
+    private static (string, object)[] FigureTexts() => new (string, object)[]
+    {
+        ("_damageText", MakeText("Damage_Text")), ("_hpText", MakeText("HP_Text")), ("_defenceText", MakeText("Dodge_Text")),
+        ("_coinsText", MakeText("Coins_Text")), ("_nickname", MakeText("Nickname_Text"))
+    };
 }
