@@ -19,6 +19,7 @@ public static partial class Host
         _builders["Menu"] = BuildMenu;
         _builders["ChoseLevel"] = BuildChoseLevel;
         _builders["Shop"] = BuildShop;
+        _builders["Personalization"] = BuildPersonalization;
     }
 
     // The three areas change with a swipe; Analytics and TimerBoss are kept across scenes once made.
@@ -76,6 +77,40 @@ public static partial class Host
         Set(script, "_Buy", Asset<Material>("Buy"));
         Set(script, "_shopClickSounds", Asset<AudioClip>("ShopClick"));
         Set(script, "_shopBuySounds", Asset<AudioClip>("ShopBuy"));
+    }
+
+    // Each armour part has a category button, three item buttons, four sprites and its models (no default helmet).
+    private static void BuildPersonalization()
+    {
+        MakeStats();
+        GameObject personalization = Make("Personalization");
+        Add<PanelScript>(personalization, ("_panels", MakePanels("Main_Panel", "Helmet_Panel", "Chest_Panel", "Pants_Panel", "Boots_Panel")));
+        Personalization script = Add<Personalization>(personalization, FigureTexts());
+        Set(script, "_currlevelText", MakeText("Current_Level_Text"));
+        Set(script, "_NotBuy", Asset<Material>("NotBuy"));
+        Set(script, "_personalizationClickSounds", Asset<AudioClip>("PersonalizationClick"));
+        Set(script, "_equipItemSounds", Asset<AudioClip>("EquipItem"));
+        Set(script, "_addPointSounds", Asset<AudioClip>("AddPoint"));
+        foreach (string part in _armour)
+        {
+            MakeImage(part + "_Button");
+            foreach (string tier in new[] { "Default", "One", "Two", "Three" })
+            {
+                Set(script, "_" + tier.ToLower() + part, Asset<Sprite>(tier + "_" + part));
+                if (tier != "Default")
+                {
+                    MakeImage($"{tier}_{part}_Button");
+                }
+                if (tier != "Default" || part != "Helmet")
+                {
+                    Make($"{tier}_{part}_Model", $"{tier}_{part}");
+                }
+            }
+        }
+        foreach (string stat in new[] { "Damage", "HP", "Defence" })
+        {
+            Make("Activate_Stats_" + stat, "Activate_Stats_" + stat);
+        }
     }
 
     private static Stats MakeStats() => Add<Stats>(Make("Stats", "Stats"));
