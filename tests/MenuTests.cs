@@ -1,4 +1,5 @@
-// The main menu: the swipe between its areas and Flurry analytics.
+// The main menu: the swipe between its areas, Flurry analytics, and the buttons of every menu scene that load
+// another scene.
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -37,6 +38,24 @@ public class MenuTests
         });
         Assert.Single(Regex.Matches(log, "Flurry: session started with key 'FARM_BRAWLER_FLURRY_KEY'"));
         Assert.Contains("Flurry: event Shop", log);
+    }
+
+    [Theory]
+    [InlineData("ChoseLevel", "BackToMainMenu", "Menu")]
+    [InlineData("ChoseLevel", "Shop", "Shop")]
+    [InlineData("ChoseLevel", "Personalization", "Personalization")]
+    [InlineData("Shop", "MainMenu", "Menu")]
+    [InlineData("Shop", "ChoseArea", "ChoseLevel")]
+    [InlineData("Personalization", "MainMenu", "Menu")]
+    [InlineData("Personalization", "ChoseArea", "ChoseLevel")]
+    public void MenuButtonsLoadTheirScenes(string scene, string button, string loaded)
+    {
+        Game.Reset();
+        Game.Load(scene);
+        Host.Frames(1);
+        Host.Click(scene, button);
+        Host.Frames(1);
+        Assert.Equal(loaded, Host.Scene);
     }
 
     private static void AssertArea(string area, string back, string next)
