@@ -106,7 +106,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider { get; internal set; }
-        public float distance { get; internal set; }
     }
 
     public class Collider : Component
@@ -140,7 +139,7 @@ namespace UnityEngine
                 if (d >= 0 && d <= maxDistance && d < best)
                 {
                     best = d;
-                    hitInfo = new RaycastHit { collider = c, distance = d };
+                    hitInfo = new RaycastHit { collider = c };
                 }
             }
             return best != float.MaxValue;
