@@ -80,10 +80,7 @@ public class ChoseLevelTests
 
     private static ChoseLevel Load(int progress)
     {
-        Game.Reset();
-        PlayerPrefs.SetInt("LevelProgress", progress);
-        Game.Load("ChoseLevel");
-        Host.Frames(1);
+        Game.Start("ChoseLevel", ("LevelProgress", progress));
         return Game.Get<ChoseLevel>("ChoseLevel");
     }
 

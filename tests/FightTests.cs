@@ -18,22 +18,9 @@ public class FightTests
     // Loads the level with the given prefs and runs the 3 s countdown out.
     private static Stats Fight(int level, params (string key, object value)[] prefs)
     {
-        Game.Reset();
         Random.InitState(1);
-        PlayerPrefs.SetInt("ChoseLevel", level);
-        foreach ((string key, object value) in prefs)
-        {
-            if (value is int i)
-            {
-                PlayerPrefs.SetInt(key, i);
-            }
-            else
-            {
-                PlayerPrefs.SetFloat(key, (float)value);
-            }
-        }
-        Game.Load("Loading");
-        Host.Frames(31);
+        Game.Start("Loading", prefs.Append(("ChoseLevel", level)).ToArray());
+        Host.Frames(30);
         return Game.Get<Stats>("Stats");
     }
 

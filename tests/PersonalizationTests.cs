@@ -1,4 +1,5 @@
 // Personalization: figures, equipping owned armour, and spending stat points.
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -66,16 +67,9 @@ public class PersonalizationTests
         AssertStats(0, 10, 100, 0f);
     }
 
-    private static Personalization Load(params (string key, int value)[] prefs)
+    private static Personalization Load(params (string key, object value)[] prefs)
     {
-        Game.Reset();
-        PlayerPrefs.SetString("Nickname", "Farmer");
-        foreach ((string key, int value) in prefs)
-        {
-            PlayerPrefs.SetInt(key, value);
-        }
-        Game.Load("Personalization");
-        Host.Frames(1);
+        Game.Start("Personalization", prefs.Append(("Nickname", "Farmer")).ToArray());
         return Game.Get<Personalization>("Personalization");
     }
 

@@ -1,4 +1,5 @@
 // The shop: figures, category panels, and buying armour for coins after a confirmation.
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -61,16 +62,9 @@ public class ShopTests
         Assert.False(PlayerPrefs.HasKey("CurrentOneHelmetBuy"));
     }
 
-    private static Shop Load(params (string key, int value)[] prefs)
+    private static Shop Load(params (string key, object value)[] prefs)
     {
-        Game.Reset();
-        PlayerPrefs.SetString("Nickname", "Farmer");
-        foreach ((string key, int value) in prefs)
-        {
-            PlayerPrefs.SetInt(key, value);
-        }
-        Game.Load("Shop");
-        Host.Frames(1);
+        Game.Start("Shop", prefs.Append(("Nickname", "Farmer")).ToArray());
         return Game.Get<Shop>("Shop");
     }
 }
