@@ -27,7 +27,7 @@ public class MendTests
     }
 
     // A player and two AI_Enemy_01 side by side: the hunter's targets are all the player, or the other enemy but
-    // for its player target (the seed makes it pick another).
+    // for its player target (the seed makes it pick another); the other enemy starts, then stands still.
     private static (AI_Enemy_01 hunter, AI_Enemy_01 prey, Stats stats, WLSystem world) Arena(bool huntThePlayer)
     {
         Game.Reset();
@@ -55,6 +55,8 @@ public class MendTests
             Host.Set(hunter, "_target" + target, atPrey ? preyObject.transform : player.transform);
             Host.Set(hunter, "_collider" + target.Replace("Enemy", ""), atPrey ? preyCollider : playerCollider);
         }
+        Host.Frames(1);
+        prey.enabled = false;
         return (hunter, prey, stats, world);
     }
 
@@ -62,8 +64,6 @@ public class MendTests
     public void AnEnemyStrikeHurtsThePlayerUnlessDodgedAndLosesTheLevelAtZero()
     {
         (AI_Enemy_01 hunter, AI_Enemy_01 prey, Stats stats, WLSystem world) = Arena(true);
-        Host.Frames(1);
-        prey.enabled = false;
         int hp = stats.PlayerHP;
 
         Host.Frames(40);
@@ -85,8 +85,6 @@ public class MendTests
     public void AnEnemyStrikeHurtsAnotherEnemyAndItsDeathCountsOnceAndPays()
     {
         (AI_Enemy_01 hunter, AI_Enemy_01 prey, Stats stats, WLSystem world) = Arena(false);
-        Host.Frames(1);
-        prey.enabled = false;
         int hp = prey.EnemyHP;
 
         Host.Frames(40);
