@@ -212,13 +212,18 @@ public class FightTests
             ("Shovel", "-3 0 -3", "PickUpShovel", 15, "Shovel", "DropItemShovel"),
         })
         {
-            Stats stats = Fight(5, ("Level", 5));
+            // The player reaches the item during the countdown: no pick-up throws, and the button shows once it ends.
+            Random.InitState(1);
+            Game.Start("Loading", ("Level", 5), ("ChoseLevel", 5));
+            Stats stats = Game.Get<Stats>("Stats");
             Host.Run("move Player " + at);
-            Host.Frames(1);
+            Assert.DoesNotContain("Exception in Pick_Up", Output.Of(() => Host.Frames(30)));
             Assert.True(Active("Pick_Up_" + item + "_Button"));
             Assert.Equal("Pick Up " + (item == "Fork" ? "Forks" : item), Game.Get<Text>("Pick_Up_" + item + "_Button").text);
 
             Host.Click("Pick_Up_" + item, pick);
+            Host.Frames(1);
+            Assert.False(Active("Pick_Up_" + item + "_Button"));
             Assert.Equal(10 + damage, stats.PlayerDamage);
             Assert.Equal((true, true, true, true), (Active(weapon + "_01_Button"), Active(weapon + "_02_Button"), Active(weapon + "Model"), Active("Drop_Item_" + item + "_Button")));
             Assert.Equal((false, false), (Active("Atack_Base_Button"), Active("Skill_01_Button")));
@@ -234,6 +239,16 @@ public class FightTests
             Assert.Equal((false, false, false), (Active(weapon + "_01_Button"), Active(weapon + "Model"), Active("Drop_Item_" + item + "_Button")));
             Assert.Equal((true, true), (Active("Atack_Base_Button"), Active("Skill_01_Button")));
         }
+
+        // The older PickUp, reached during the countdown, shows its button once it ends, and hides it when the player leaves.
+        Game.Start("Loading", ("ChoseLevel", 5));
+        Host.Run("move Player 0 0 -6");
+        Assert.DoesNotContain("Exception in PickUp", Output.Of(() => Host.Frames(30)));
+        Assert.True(Active("Pick_Up_Button"));
+        Assert.Equal("Pick Up Forks", Game.Get<Text>("Pick_Up_Button").text);
+        Host.Run("move Player 0 0 0");
+        Host.Frames(1);
+        Assert.False(Active("Pick_Up_Button"));
     }
 
     [Fact]
@@ -265,13 +280,14 @@ public class FightTests
     }
 
     [Fact]
-    public void FixCameraMovesTheViewWhenItMeetsFixCameraObjectAndBackWhenItLeaves()
+    public void FixCameraMovesTheViewWhenItMeetsFixCameraObjectAndBackWhenItLeavesTurnedAnotherWay()
     {
         Fight(5);
         Transform view = Host.Find("FirstPersonCharacter").transform;
         Host.Run("move Player 6 0 0");
         Host.Frames(1);
         Assert.Equal("(0, 2, -2)", view.position.ToString());
+        Host.Find("Player").transform.forward = new Vector3(1, 0, 0);
         Host.Run("move Player 0 0 0");
         Host.Frames(1);
         Assert.Equal("(0, 2, -4)", view.position.ToString());

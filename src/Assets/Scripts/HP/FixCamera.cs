@@ -7,6 +7,7 @@ public class FixCamera : MonoBehaviour
 
     private Transform _mainCameraPosition;
     private Collider _colliderCameraFix;
+    private Vector3 _cameraOffset;
 
     // Start is called before the first frame update
     void Start()
@@ -20,7 +21,8 @@ public class FixCamera : MonoBehaviour
         if (other == _colliderCameraFix)
         {
             var ray = _cameraAtack.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2));
-            _mainCameraPosition.position += ray.direction+=ray.direction;
+            _cameraOffset = ray.direction+=ray.direction;
+            _mainCameraPosition.position += _cameraOffset;
         }
     }
     
@@ -28,8 +30,7 @@ public class FixCamera : MonoBehaviour
     {
         if (other == _colliderCameraFix)
         {
-            var ray = _cameraAtack.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2));
-            _mainCameraPosition.position -= ray.direction+=ray.direction;
+            _mainCameraPosition.position -= _cameraOffset;
         }
     }
 }

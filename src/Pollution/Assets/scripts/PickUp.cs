@@ -40,12 +40,12 @@ public class PickUp : MonoBehaviour
             _buttonDropItem.SetActive(false);
             _buttonPickUp.SetActive(false);
         }
-        if (_get && _forks)
+        if (_get && _forks && _oneTime)
         {
             _buttonPickUp.SetActive(true);
             _pickUp.text = "Pick Up Forks";
         }  
-        if (_get && _shovel)
+        if (_get && _shovel && _oneTime)
         {
             _buttonPickUp.SetActive(true);
             _pickUp.text = "Pick Up Shovel";
@@ -65,6 +65,7 @@ public class PickUp : MonoBehaviour
             _stats.PlayerDamage += _pa.DamageForks;
             _pa.Forks = true;
             _buttonPickUp.SetActive(false);
+            _get = false;
             _buttonDropItem.SetActive(true);
             Destroy(gameObject);
         }
@@ -78,6 +79,7 @@ public class PickUp : MonoBehaviour
             _stats.PlayerDamage += _pa.DamageShovel;
             _pa.Shovel = true;
             _buttonPickUp.SetActive(false);
+            _get = false;
             _buttonDropItem.SetActive(true);
             Destroy(gameObject);
         }
@@ -95,6 +97,10 @@ public class PickUp : MonoBehaviour
         if (other == _collider)
         {
             _get = false;
+            if (_oneTime)
+            {
+                _buttonPickUp.SetActive(false);
+            }
         }
     }
 }

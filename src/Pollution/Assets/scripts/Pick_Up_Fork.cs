@@ -35,12 +35,12 @@ public class Pick_Up_Fork : MonoBehaviour
             _buttonPickUpFork.SetActive(false);
             _oneTime = true;
         }
-        if (_get)
+        if (_get && _oneTime)
         {
             _buttonPickUpFork.SetActive(true);
             _pickUp.text = "Pick Up Forks";
         }
-        else
+        else if (_oneTime)
         {
             _buttonPickUpFork.SetActive(false);
         }
@@ -63,6 +63,7 @@ public class Pick_Up_Fork : MonoBehaviour
         _stats.PlayerDamage += _pa.DamageForks;
         _pa.Forks = true;
         _buttonPickUpFork.SetActive(false);
+        _get = false;
         _buttonDropItemFork.SetActive(true);
         _pa.ActiveForks = true;
         Destroy(gameObject);

@@ -35,12 +35,12 @@ public class Pick_Up_Shovel : MonoBehaviour
             _buttonPickUpShovel.SetActive(false);
             _oneTime = true;
         }
-        if (_get)
+        if (_get && _oneTime)
         {
             _buttonPickUpShovel.SetActive(true);
             _pickUp.text = "Pick Up Shovel";
         }
-        else
+        else if (_oneTime)
         {
             _buttonPickUpShovel.SetActive(false);
         }
@@ -64,6 +64,7 @@ public class Pick_Up_Shovel : MonoBehaviour
         _stats.PlayerDamage += _pa.DamageShovel;
         _pa.Shovel = true;
         _buttonPickUpShovel.SetActive(false);
+        _get = false;
         _buttonDropItemShovel.SetActive(true);
         _pa.ActiveShovel = true;
         Destroy(gameObject);
