@@ -124,7 +124,6 @@ public static partial class Host
             foreach (string kind in new[] { "Fat_Low", "Farm_Boss", "Barn_Boss" })
             {
                 GameObject go = Enemy(kind, new Vector3(6 * enemies.Count - 6, 0, 10), 1.25f);
-                go.tag = "Enemy";
                 enemies.Add(Add<AI_Enemy_01>(go, ("_enemy" + kind.Replace("_", ""), true), ("_itemGetText", Add<Text>(Make(kind + "_Text"))),
                     ("_targetPlayer", player.transform), ("_colliderPlayer", playerCollider)));
             }

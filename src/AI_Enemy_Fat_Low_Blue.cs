@@ -98,7 +98,7 @@ public class AI_Enemy_Fat_Low_Blue : MonoBehaviour
 
     void Start()
     {
-        _rand = Random.Range(1, 12);
+        _rand = Random.Range(1, 13);
         RandomTarget(_rand);
 
         _run = false;
@@ -545,57 +545,57 @@ public class AI_Enemy_Fat_Low_Blue : MonoBehaviour
     {
         if (_targetEnemyFatHightBrown == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemyFatHightRed == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemyFatHightBlue == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemySlimHightPurple == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemyFatLowBlack == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemyFatLowOrange == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemySlimHightRed == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemySlimHightGreen == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemySlimLowGray == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemySlimLowYellow == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemySlimLowWhite == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
     }
@@ -609,80 +609,62 @@ public class AI_Enemy_Fat_Low_Blue : MonoBehaviour
         }
         if (i == 2)
         {
-            CheckTarget();
-
             _target = _targetEnemyFatHightBrown;
             _collider = _colliderEnemyFatHightBrown;
         }
         if (i == 3)
         {
-            CheckTarget();
-
             _target = _targetEnemyFatHightRed;
             _collider = _colliderEnemyFatHightRed;
         }
         if (i == 4)
         {
-            CheckTarget();
-
             _target = _targetEnemyFatHightBlue;
             _collider = _colliderEnemyFatHightBlue;
         }
         if (i == 5)
         {
-            CheckTarget();
-
             _target = _targetEnemySlimHightPurple;
             _collider = _colliderEnemySlimHightPurple;
         }
         if (i == 6)
         {
-            CheckTarget();
-
             _target = _targetEnemyFatLowBlack;
             _collider = _colliderEnemyFatLowBlack;
         }
         if (i == 7)
         {
-            CheckTarget();
-
             _target = _targetEnemyFatLowOrange;
             _collider = _colliderEnemyFatLowOrange;
         }
         if (i == 8)
         {
-            CheckTarget();
-
             _target = _targetEnemySlimHightGreen;
             _collider = _colliderEnemySlimHightGreen;
         }
         if (i == 9)
         {
-            CheckTarget();
-
             _target = _targetEnemySlimHightRed;
             _collider = _colliderEnemySlimHightRed;
         }
         if (i == 10)
         {
-            CheckTarget();
-
             _target = _targetEnemySlimLowGray;
             _collider = _colliderEnemySlimLowGray;
         }
         if (i == 11)
         {
-            CheckTarget();
-
             _target = _targetEnemySlimLowYellow;
             _collider = _colliderEnemySlimLowYellow;
         }
         if (i == 12)
         {
-            CheckTarget();
-
             _target = _targetEnemySlimLowWhite;
             _collider = _colliderEnemySlimLowWhite;
+        }
+        if (_target == null)
+        {
+            CheckTarget();
         }
     }
     void EnemyXPPerLevel(int l, int i)

@@ -78,23 +78,24 @@ public class FightTests
     [Fact]
     public void AttackAndSkillsHurtTheEnemyInFrontShowItsHPAndPlayTheirSounds()
     {
+        // Seed 1: another kind has already hurt Gray (161 HP) when the player strikes.
         Fight(5, ("Level", 15));
         Strike("Slim_Low_Gray", "AtackBase");
-        Assert.Equal(195, HP("Slim_Low_Gray"));
-        Assert.Equal("Target HP: 195/205", TargetText());
-        Assert.Equal(195f / 205, Game.Get<Image>("Target_HP_Bar").fillAmount, 3);
+        Assert.Equal(151, HP("Slim_Low_Gray"));
+        Assert.Equal("Target HP: 151/205", TargetText());
+        Assert.Equal(151f / 205, Game.Get<Image>("Target_HP_Bar").fillAmount, 3);
         Assert.Equal(1f, Game.Get<Image>("Atack_Base_Button").fillAmount);
         Assert.Equal("atack", Playing("Atack"));
 
         Strike("Slim_Low_Gray", "Skill01");
         Strike("Slim_Low_Gray", "Skill02");
         Strike("Slim_Low_Gray", "Skill03");
-        Assert.Equal(195 - 30 - 40 - 50, HP("Slim_Low_Gray"));
-        Assert.Equal("Target HP: 75/205", TargetText());
+        Assert.Equal(151 - 30 - 40 - 50, HP("Slim_Low_Gray"));
+        Assert.Equal("Target HP: 31/205", TargetText());
         Assert.Equal(("skill_01", "skill_02", "skill_03"), (Playing("Skill_01"), Playing("Skill_02"), Playing("Skill_03")));
 
         Strike("Slim_Low_Gray", "Skill03");
-        Assert.Equal(75, HP("Slim_Low_Gray"));
+        Assert.Equal(31, HP("Slim_Low_Gray"));
         Assert.InRange(Game.Get<Image>("Skill_03_Button").fillAmount, 0.98f, 0.995f);
     }
 
@@ -178,13 +179,47 @@ public class FightTests
         Assert.Equal((was.Item1 + 1, was.Item2 + 100, was.Item3 + 10), (world.CurrCountWin, takings.GetExpiriencePerLevel, takings.GetCoinPerLevel));
     }
 
+    // Each kind whose target dies with every other kind picks the one living target left, the player, without a throw;
+    // Brown, left with Slim_Low_White, its last slot, picks White with seed 1.
     [Fact]
-    public void BossesStrikeTwoWaysAndADeadBossWinsAndStartsItsCooldown()
+    public void AKindWhoseTargetDiesPicksALivingOneItsLastSlotToo()
+    {
+        foreach (string kind in Kinds)
+        {
+            // The first seed with which this kind starts on another enemy.
+            for (int seed = 1; seed == 1 || Target(kind) == "Player"; seed++)
+            {
+                Random.InitState(seed);
+                Game.Start("Loading", ("ChoseLevel", 5));
+            }
+            Random.InitState(1);
+            foreach (string other in Kinds.Where(k => k != kind))
+            {
+                Kill(other);
+            }
+            Assert.DoesNotContain("Exception", Output.Of(() => Host.Frames(3)));
+            Assert.Equal("Player", Target(kind));
+        }
+
+        Fight(5);
+        Assert.Equal("Fat_Hight_Red", Target("Fat_Hight_Brown"));
+        Random.InitState(1);
+        foreach (string kind in Kinds.Where(k => k != "Fat_Hight_Brown" && k != "Slim_Low_White"))
+        {
+            Kill(kind);
+        }
+        Assert.DoesNotContain("Exception", Output.Of(() => Host.Frames(10)));
+        Assert.Equal(("Slim_Low_White", "Fat_Hight_Brown"), (Target("Fat_Hight_Brown"), Target("Slim_Low_White")));
+    }
+
+    [Fact]
+    public void BossesStrikeTwoWaysWithoutGrowingStrongerAndADeadBossWinsAndStartsItsCooldown()
     {
         foreach ((int level, string boss, float cooldown) in new[] { (9, "Boss_Farm", 600f), (14, "Boss_Barn", 900f) })
         {
             Stats stats = Fight(level, ("CurrHealth", 2000), ("Damage", 500));
             Animator animator = Game.Get<Animator>(boss);
+            object damage = Game.Field(Enemy(boss), "_damage");
             HashSet<string> blows = new HashSet<string>();
             for (int i = 0; i < 200; i++)
             {
@@ -193,6 +228,7 @@ public class FightTests
             }
             Assert.Equal(new[] { "arm", "leg" }, blows.OrderBy(b => b));
             Assert.True(stats.PlayerHP < 2000);
+            Assert.Equal(damage, Game.Field(Enemy(boss), "_damage"));
 
             Host.Click("Player", "AtackBase");
             Host.Frames(2);

@@ -26,13 +26,12 @@ public class MendTests
         Assert.Equal((false, true), (Host.Find("Default_Boots").activeSelf, Host.Find("One_Boots").activeSelf));
     }
 
-    // A player and two AI_Enemy_01 side by side: the hunter's targets are all the player, or the other enemy but
-    // for its player target (the seed makes it pick another); the other enemy starts, then stands still.
+    // A player and two AI_Enemy_01 side by side: the hunter's targets are all the player, or the other enemy in its
+    // sixth and last slot (the seed makes it pick that one); the other enemy starts, then stands still.
     private static (AI_Enemy_01 hunter, AI_Enemy_01 prey, Stats stats, WLSystem world) Arena(bool huntThePlayer)
     {
         Game.Reset();
-        Random.InitState(2);
-        Host.Add<Animator>(Host.Make("Animator", "Enemy"));
+        Random.InitState(5);
         Stats stats = Host.Add<Stats>(Host.Make("Stats", "Stats"));
         Host.Add<TimerBoss>(Host.Make("TimerBoss"));
         WLSystem world = Host.Add<WLSystem>(Host.Make("World", "World"), ("_countEnemy", 2));
@@ -42,16 +41,18 @@ public class MendTests
         preyObject.transform.position = new Vector3(1, 0, 0);
         Collider preyCollider = Host.Add<SphereCollider>(preyObject);
         Host.Add<NavMeshAgent>(preyObject);
+        Host.Add<Animator>(preyObject);
         AI_Enemy_01 prey = Host.Add<AI_Enemy_01>(preyObject, ("_itemGetText", Host.Add<Text>(Host.Make("PreyText"))),
             ("_targetPlayer", player.transform), ("_colliderPlayer", playerCollider), ("_enemySlimLow", true));
         GameObject hunterObject = Host.Make("Hunter");
         hunterObject.transform.position = new Vector3(0.5f, 0, 0.5f);
         Host.Add<SphereCollider>(hunterObject);
         Host.Add<NavMeshAgent>(hunterObject);
+        Host.Add<Animator>(hunterObject);
         AI_Enemy_01 hunter = Host.Add<AI_Enemy_01>(hunterObject, ("_itemGetText", Host.Add<Text>(Host.Make("HunterText"))), ("_enemyFatLow", true));
         foreach (string target in new[] { "Player", "EnemyOne", "EnemyTwo", "EnemyThree", "EnemyFour", "EnemyFive", "EnemySix" })
         {
-            bool atPrey = !huntThePlayer && target != "Player";
+            bool atPrey = !huntThePlayer && target == "EnemySix";
             Host.Set(hunter, "_target" + target, atPrey ? preyObject.transform : player.transform);
             Host.Set(hunter, "_collider" + target.Replace("Enemy", ""), atPrey ? preyCollider : playerCollider);
         }

@@ -39,7 +39,7 @@ public class AI_Enemy_01: MonoBehaviour {
     void Start()
     {
 
-        _rand = Random.Range(1, 7);        
+        _rand = Random.Range(1, 8);        
         RandTarget(1);
         RandTarget(2);
         RandTarget(3);
@@ -48,7 +48,7 @@ public class AI_Enemy_01: MonoBehaviour {
         RandTarget(6);
         RandTarget(7);
 
-        _animator = GameObject.FindGameObjectWithTag("Enemy").GetComponent<UnityEngine.Animator>(); 
+        _animator = GetComponent<UnityEngine.Animator>(); 
 
         _wlSystem = GameObject.FindGameObjectWithTag("World").GetComponent<WLSystem>();
 
@@ -287,7 +287,7 @@ public class AI_Enemy_01: MonoBehaviour {
                 _randBossFarm = Random.Range(1, 100);
                 _randItem = Random.Range(1, 100);
 
-                if (_farmBossItemChance <= _randBossFarm)
+                if (_randBossFarm <= _farmBossItemChance)
                 {
                     if (_randItem < 25)
                     {
@@ -352,7 +352,7 @@ public class AI_Enemy_01: MonoBehaviour {
                 _randBossBarn = Random.Range(1, 100);
                 _randItem = Random.Range(1, 100);
 
-                if (_barnBossItemChance <= _randBossBarn)
+                if (_randBossBarn <= _barnBossItemChance)
                 {
                     if (_randItem < 25)
                     {
@@ -433,7 +433,7 @@ public class AI_Enemy_01: MonoBehaviour {
     {
         if(_targetEnemyOne == null)
         {
-            _rand = Random.Range(1, 7);
+            _rand = Random.Range(1, 8);
             RandTarget(1);
             RandTarget(3);
             RandTarget(4);
@@ -443,7 +443,7 @@ public class AI_Enemy_01: MonoBehaviour {
         }
         else if (_targetEnemyTwo == null)
         {
-            _rand = Random.Range(1, 7);
+            _rand = Random.Range(1, 8);
             RandTarget(1);
             RandTarget(2);
             RandTarget(4);
@@ -453,7 +453,7 @@ public class AI_Enemy_01: MonoBehaviour {
         }
         else if (_targetEnemyThree == null)
         {
-            _rand = Random.Range(1, 7);
+            _rand = Random.Range(1, 8);
             RandTarget(1);
             RandTarget(3);
             RandTarget(2);
@@ -463,7 +463,7 @@ public class AI_Enemy_01: MonoBehaviour {
         }
         else if (_targetEnemyFour == null)
         {
-            _rand = Random.Range(1, 7);
+            _rand = Random.Range(1, 8);
             RandTarget(1);
             RandTarget(3);
             RandTarget(4);
@@ -473,7 +473,7 @@ public class AI_Enemy_01: MonoBehaviour {
         }
         else if (_targetEnemyFive == null)
         {
-            _rand = Random.Range(1, 7);
+            _rand = Random.Range(1, 8);
             RandTarget(1);
             RandTarget(3);
             RandTarget(4);
@@ -483,7 +483,7 @@ public class AI_Enemy_01: MonoBehaviour {
         }
         else if (_targetEnemySix == null)
         {
-            _rand = Random.Range(1, 7);
+            _rand = Random.Range(1, 8);
             RandTarget(1);
             RandTarget(3);
             RandTarget(4);
@@ -566,6 +566,10 @@ public class AI_Enemy_01: MonoBehaviour {
             _target = _targetEnemySix;
             _collider = _colliderSix;
             CurrentEnemyHP();
+        }
+        if (_target == null)
+        {
+            CheckTarget();
         }
     }
 

@@ -96,7 +96,7 @@ public class AI_Enemy_Slim_Low_Yellow : MonoBehaviour
 
     private void Start()
     {
-        _rand = Random.Range(1, 12);
+        _rand = Random.Range(1, 13);
         RandomTarget(_rand);
 
         _run = false;
@@ -559,57 +559,57 @@ public class AI_Enemy_Slim_Low_Yellow : MonoBehaviour
     {
         if (_targetEnemyFatHightBrown == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemyFatHightRed == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemyFatHightBlue == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemyFatLowBlue == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemyFatLowBlack == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemyFatLowOrange == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemySlimHightRed == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemySlimHightGreen == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemySlimLowGray == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemySlimHightPurple == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
         else if (_targetEnemySlimLowWhite == null)
         {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
 
         }
@@ -623,70 +623,63 @@ public class AI_Enemy_Slim_Low_Yellow : MonoBehaviour
         }
         else if (i == 2)
         {
-            CheckTarget();
             _target = _targetEnemyFatHightBrown;
             _collider = _colliderEnemyFatHightBrown;
         }
         else if (i == 3)
         {
-            CheckTarget();
             _target = _targetEnemyFatHightRed;
             _collider = _colliderEnemyFatHightRed;
         }
         else if (i == 4)
         {
-            CheckTarget();
             _target = _targetEnemyFatHightBlue;
             _collider = _colliderEnemyFatHightBlue;
         }
         else if (i == 5)
         {
-            CheckTarget();
             _target = _targetEnemyFatLowBlue;
             _collider = _colliderEnemyFatLowBlue;
         }
         else if (i == 6)
         {
-            CheckTarget();
             _target = _targetEnemyFatLowBlack;
             _collider = _colliderEnemyFatLowBlack;
         }
         else if (i == 7)
         {
-            CheckTarget();
             _target = _targetEnemyFatLowOrange;
             _collider = _colliderEnemyFatLowOrange;
         }
         else if(i == 8)
         {
-            CheckTarget();
             _target = _targetEnemySlimHightGreen;
             _collider = _colliderEnemySlimHightGreen;
         }
         else if (i == 9)
         {
-            CheckTarget();
             _target = _targetEnemySlimHightRed;
             _collider = _colliderEnemySlimHightRed;
         }
         else if (i == 10)
         {
-            CheckTarget();
             _target = _targetEnemySlimLowGray;
             _collider = _colliderEnemySlimLowGray;
         }
         else if (i == 11)
         {
-            CheckTarget();
             _target = _targetEnemySlimHightPurple;
             _collider = _colliderEnemySlimHightPurple;
         }
         else if (i == 12)
         {
-            CheckTarget();
             _target = _targetEnemySlimLowWhite;
             _collider = _colliderEnemySlimLowWhite;
 
+        }
+        if (_target == null)
+        {
+            CheckTarget();
         }
     }
 

@@ -215,7 +215,7 @@ public class AI_Enemy_Boss_Barn : MonoBehaviour
         _randDefence = Random.Range(1, 100);
         if (_stats.PlayerDefence <= _randDefence && !_pa.BlockBossBarn)
         {
-            _stats.PlayerHP = _stats.PlayerHP - (_damage = _damage + 15);
+            _stats.PlayerHP = _stats.PlayerHP - (_damage + 15);
         }
         if (_stats.PlayerHP <= 0)
         {

@@ -244,7 +244,7 @@ public class AI_Enemy_Boss_Farm : MonoBehaviour
         _randDefence = Random.Range(1, 100);
         if (_stats.PlayerDefence <= _randDefence && !_pa.BlockBossFarm)
         {
-            _stats.PlayerHP = _stats.PlayerHP - (_damage = _damage + 15);
+            _stats.PlayerHP = _stats.PlayerHP - (_damage + 15);
         }
         if (_stats.PlayerHP <= 0)
         {

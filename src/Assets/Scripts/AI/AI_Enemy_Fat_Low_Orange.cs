@@ -79,7 +79,7 @@ public class AI_Enemy_Fat_Low_Orange : MonoBehaviour
     void Start()
     {
         // Random target at start
-        _rand = Random.Range(1, 12);
+        _rand = Random.Range(1, 13);
         RandomTarget(_rand);
         
         // Animations
@@ -513,47 +513,47 @@ public class AI_Enemy_Fat_Low_Orange : MonoBehaviour
 
     private void CheckTarget() {
         if (_targetEnemyFatHightBrown == null) {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         } else
         if (_targetEnemyFatHightRed == null) {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         } else
         if (_targetEnemyFatHightBlue == null) {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         } else
         if (_targetEnemyFatLowBlue == null) {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         } else
         if (_targetEnemyFatLowBlack == null) {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         } else
         if (_targetEnemySlimHightPurple == null) {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         } else
         if (_targetEnemySlimHightRed == null) {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         } else
         if (_targetEnemySlimHightGreen == null) {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         } else
         if (_targetEnemySlimLowGray == null) {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         } else
         if (_targetEnemySlimLowYellow == null) {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         } else
         if (_targetEnemySlimLowWhite == null) {
-            _rand = Random.Range(1, 12);
+            _rand = Random.Range(1, 13);
             RandomTarget(_rand);
         }
     }
@@ -564,59 +564,51 @@ public class AI_Enemy_Fat_Low_Orange : MonoBehaviour
             _collider = _colliderPlayer;
         } else
         if (i == 2) {
-            CheckTarget();
             _target = _targetEnemyFatHightBrown;
             _collider = _colliderEnemyFatHightBrown;
         } else
         if (i == 3) {
-            CheckTarget();
             _target = _targetEnemyFatHightRed;
             _collider = _colliderEnemyFatHightRed;
         } else
         if (i == 4) {
-            CheckTarget();
             _target = _targetEnemyFatHightBlue;
             _collider = _colliderEnemyFatHightBlue;
         } else
         if (i == 5) {
-            CheckTarget();
             _target = _targetEnemyFatLowBlue;
             _collider = _colliderEnemyFatLowBlue;
         } else
         if (i == 6) {
-            CheckTarget();
             _target = _targetEnemyFatLowBlack;
             _collider = _colliderEnemyFatLowBlack;
         } else
         if (i == 7) {
-            CheckTarget();
             _target = _targetEnemySlimHightPurple;
             _collider = _colliderEnemySlimHightPurple;
         } else
         if (i == 8) {
-            CheckTarget();
             _target = _targetEnemySlimHightGreen;
             _collider = _colliderEnemySlimHightGreen;
         } else
         if (i == 9) {
-            CheckTarget();
             _target = _targetEnemySlimHightRed;
             _collider = _colliderEnemySlimHightRed;
         } else
         if (i == 10) {
-            CheckTarget();
             _target = _targetEnemySlimLowGray;
             _collider = _colliderEnemySlimLowGray;
         } else
         if (i == 11) {
-            CheckTarget();
             _target = _targetEnemySlimLowYellow;
             _collider = _colliderEnemySlimLowYellow;
         } else 
         if (i == 12) {
-            CheckTarget();
             _target = _targetEnemySlimLowWhite;
             _collider = _colliderEnemySlimLowWhite;
+        }
+        if (_target == null) {
+            CheckTarget();
         }
     }
 
