@@ -410,12 +410,12 @@ public class AI_Enemy_01: MonoBehaviour {
                 if (_timer >= _atackSpeed)
                 {
                     Atack();
-                    int i = Random.Range(1, 3);
-                    if (i == 1)
+                    int animationAtack = Random.Range(1, 3);
+                    if (animationAtack == 1)
                     {
                         _atackL = true;
                     }
-                    if (i == 2)
+                    if (animationAtack == 2)
                     {
                         _atackR = true;
                     }

@@ -191,8 +191,8 @@ public class AI_Enemy_Boss_Farm : MonoBehaviour
                 _timerBool = true;
                 if (_timer >= _atackSpeed)
                 {
-                    int X = Random.Range(1, 10);
-                    if (X <= 3)
+                    int _randAtack = Random.Range(1, 10);
+                    if (_randAtack <= 3)
                     {
                         AtackLeg();
                         int _randLeg = Random.Range(1, 3);
@@ -208,12 +208,12 @@ public class AI_Enemy_Boss_Farm : MonoBehaviour
                     else
                     {
                         Atack();
-                        int _randTread = Random.Range(1, 3);
-                        if (_randTread == 1)
+                        int _randArm = Random.Range(1, 3);
+                        if (_randArm == 1)
                         {
                             _atackL = true;
                         }
-                        if (_randTread == 2)
+                        if (_randArm == 2)
                         {
                             _atackR = true;
                         }

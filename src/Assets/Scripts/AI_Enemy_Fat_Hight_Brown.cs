@@ -282,12 +282,12 @@ public class AI_Enemy_Fat_Hight_Brown : MonoBehaviour
                 _timerBool = true;
                 if (_timer >= _atackSpeed)
                 {
-                    var rand = Random.Range(1, 3);
-                    if (rand == 1)
+                    var animationAtack = Random.Range(1, 3);
+                    if (animationAtack == 1)
                     {
                         _atackL = true;
                     }
-                    if (rand == 2)
+                    if (animationAtack == 2)
                     {
                         _atackR = true;
                     }

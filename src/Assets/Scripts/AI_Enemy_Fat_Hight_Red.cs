@@ -264,12 +264,12 @@ public class AI_Enemy_Fat_Hight_Red : MonoBehaviour
                 _timerBool = true;
                 if (_timer >= _atackSpeed)
                 {
-                    int a = Random.Range(1, 3);
-                    if (a == 1)
+                    int animationAtack = Random.Range(1, 3);
+                    if (animationAtack == 1)
                     {
                         _atackL = true;
                     }
-                    else if (a == 2)
+                    else if (animationAtack == 2)
                     {
                         _atackR = true;
                     }

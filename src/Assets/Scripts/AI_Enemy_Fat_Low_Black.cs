@@ -336,15 +336,14 @@ public class AI_Enemy_Fat_Low_Black : MonoBehaviour
 
                 if(_timer >= _atackSpeed)
                 {
-                    int i = 0;
-                    i = Random.Range(1, 3);
+                    int animationAtack = Random.Range(1, 3);
 
-                    if(i == 1)
+                    if(animationAtack == 1)
                     {
                         _atackL = true;
                     }
 
-                    if(i == 2)
+                    if(animationAtack == 2)
                     {
                         _atackR = true;
                     }

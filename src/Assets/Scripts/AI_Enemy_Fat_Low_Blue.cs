@@ -309,12 +309,12 @@ public class AI_Enemy_Fat_Low_Blue : MonoBehaviour
 
                 if (_timer >= _atackSpeed)
                 {
-                    int rand = Random.Range(1, 3);
-                    if (rand == 1)
+                    int animationAtack = Random.Range(1, 3);
+                    if (animationAtack == 1)
                     {
                         _atackL = true;
                     }
-                    if (rand == 2)
+                    if (animationAtack == 2)
                     {
                         _atackR = true;
                     }

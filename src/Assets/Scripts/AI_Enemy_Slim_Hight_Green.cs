@@ -325,12 +325,12 @@ public class AI_Enemy_Slim_Hight_Green : MonoBehaviour {
 
                 if (_timer >= _atackSpeed) {
 
-                    int count = Random.Range(1, 3);
+                    int animationAtack = Random.Range(1, 3);
 
-                    if (count == 1) {
+                    if (animationAtack == 1) {
                         _atackL = true;
                     }
-                    if (count == 2) {
+                    if (animationAtack == 2) {
                         _atackR = true;
                     }
 

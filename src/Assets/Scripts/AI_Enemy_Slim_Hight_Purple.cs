@@ -247,12 +247,12 @@ public class AI_Enemy_Slim_Hight_Purple : MonoBehaviour
                 _timerBool = true;
                 if (_timer >= _atackSpeed)
                 {
-                    int _rand = Random.Range(1, 3);
-                    if (_rand == 1)
+                    int animationAtack = Random.Range(1, 3);
+                    if (animationAtack == 1)
                     {
                         _atackL = true;
                     }
-                    if (_rand == 2)
+                    if (animationAtack == 2)
                     {
                         _atackR = true;
                     }

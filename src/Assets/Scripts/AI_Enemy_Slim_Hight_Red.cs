@@ -329,12 +329,12 @@ public class AI_Enemy_Slim_Hight_Red : MonoBehaviour
                 _timerBool = true;
                 if (_timer >= _atackSpeed)
                 {
-                    int i = Random.Range(1, 3);
-                    if (i == 1)
+                    int animationAtack = Random.Range(1, 3);
+                    if (animationAtack == 1)
                     {
                         _atackL = true;
                     }
-                    if (i == 2)
+                    if (animationAtack == 2)
                     {
                         _atackR = true;
                     }

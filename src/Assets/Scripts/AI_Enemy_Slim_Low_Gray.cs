@@ -301,13 +301,13 @@ public class AI_Enemy_Slim_Low_Gray : MonoBehaviour
                 _timerBool = true;
                 if (_timer >= _atackSpeed)
                 {
-                    int a = UnityEngine.Random.Range(1, 3);
+                    int animationAtack = UnityEngine.Random.Range(1, 3);
 
-                    if (a == 1)
+                    if (animationAtack == 1)
                     {
                         _atackL = true;
                     }
-                    if (a == 2)
+                    if (animationAtack == 2)
                     {
                         _atackR = true;
                     }

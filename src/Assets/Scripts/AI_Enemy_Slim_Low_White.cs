@@ -266,12 +266,12 @@ public class AI_Enemy_Slim_Low_White : MonoBehaviour
                 _timerBool = true;
                 if (_timer >= _atackSpeed)
                 {
-                    int rand = UnityEngine.Random.Range(1, 3); //1-L   2-R
-                    if (rand == 1)
+                    int animationAtack = UnityEngine.Random.Range(1, 3); //1-L   2-R
+                    if (animationAtack == 1)
                     {
                         _atackL = true;
                     }
-                    if (rand == 2)
+                    if (animationAtack == 2)
                     {
                         _atackR = true;
                     }

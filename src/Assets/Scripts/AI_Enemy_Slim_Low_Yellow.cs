@@ -301,14 +301,14 @@ public class AI_Enemy_Slim_Low_Yellow : MonoBehaviour
                 _timerBool = true;
                 if (_timer >= _atackSpeed)
                 {
-                    var a = Random.Range(1, 3);
+                    var animationAtack = Random.Range(1, 3);
 
-                    if (a == 1)
+                    if (animationAtack == 1)
                     {
                         _atackL = true;
                     }
 
-                    if (a == 2)
+                    if (animationAtack == 2)
                     {
                         _atackR = true;
                     }
