@@ -573,19 +573,19 @@ public class AI_Enemy_01: MonoBehaviour {
         }
     }
 
-    void EnemyXPPerLevel(int l, int i)
+    void EnemyXPPerLevel(int level, int exp)
     {
-        if (_stats.PlayerLevel == l)
+        if (_stats.PlayerLevel == level)
         {
-            _stats.PlayerEXP += i;
+            _stats.PlayerEXP += exp;
         }
     }
 
-    void EnemyCoinsPerLevel(int l, int i)
+    void EnemyCoinsPerLevel(int level, int coins)
     {
-        if (_stats.PlayerLevel == l)
+        if (_stats.PlayerLevel == level)
         {
-            _stats.PlayerCoins += i;
+            _stats.PlayerCoins += coins;
         }
     }
 

@@ -667,19 +667,19 @@ public class AI_Enemy_Fat_Low_Blue : MonoBehaviour
             CheckTarget();
         }
     }
-    void EnemyXPPerLevel(int l, int i)
+    void EnemyXPPerLevel(int level, int exp)
     {
-        if (_stats.PlayerLevel == l)
+        if (_stats.PlayerLevel == level)
         {
-            _stats.GetExpiriencePerLevel += i;
+            _stats.GetExpiriencePerLevel += exp;
         }
     }
 
-    void EnemyCoinsPerLevel(int l, int i)
+    void EnemyCoinsPerLevel(int level, int coins)
     {
-        if (_stats.PlayerLevel == l)
+        if (_stats.PlayerLevel == level)
         {
-            _stats.GetCoinPerLevel += i;
+            _stats.GetCoinPerLevel += coins;
         }
     }
 

@@ -653,15 +653,15 @@ public class AI_Enemy_Slim_Hight_Green : MonoBehaviour {
         }
     }
 
-    private void EnemyXPPerLevel(int l, int i) {        
-        if (_stats.PlayerLevel == l) {
-            _stats.GetExpiriencePerLevel += i;
+    private void EnemyXPPerLevel(int level, int exp) {        
+        if (_stats.PlayerLevel == level) {
+            _stats.GetExpiriencePerLevel += exp;
         }
     }
 
-    private void EnemyCoinsPerLevel(int l, int i) {
-        if (_stats.PlayerLevel == l) {
-            _stats.GetCoinPerLevel += i;
+    private void EnemyCoinsPerLevel(int level, int coins) {
+        if (_stats.PlayerLevel == level) {
+            _stats.GetCoinPerLevel += coins;
         }
     }
 

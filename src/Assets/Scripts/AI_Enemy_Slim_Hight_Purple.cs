@@ -458,19 +458,19 @@ public class AI_Enemy_Slim_Hight_Purple : MonoBehaviour
         }
     }
 
-    private void EnemyXPPerLevel(int l, int i)
+    private void EnemyXPPerLevel(int level, int exp)
     {
-        if (_stats.PlayerLevel == l)
+        if (_stats.PlayerLevel == level)
         {
-            _stats.GetExpiriencePerLevel += i;
+            _stats.GetExpiriencePerLevel += exp;
         }
     }
 
-    private void EnemyCoinsPerLevel(int l, int i)
+    private void EnemyCoinsPerLevel(int level, int coins)
     {
-        if (_stats.PlayerLevel == l)
+        if (_stats.PlayerLevel == level)
         {
-            _stats.GetCoinPerLevel += i;
+            _stats.GetCoinPerLevel += coins;
         }
     }
 
