@@ -2482,7 +2482,7 @@ public class PlayerAtack : MonoBehaviour
                     if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Brown>())
                     {
                         _enemyFatHightBrown = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Brown>();
-                        _enemyFatHightBrown.EnemyHP = _enemyFatHightBrown.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemyFatHightBrown.EnemyHP = _enemyFatHightBrown.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2502,7 +2502,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Red>())
                     {
                         _enemyFatHightRed = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Red>();
-                        _enemyFatHightRed.EnemyHP = _enemyFatHightRed.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemyFatHightRed.EnemyHP = _enemyFatHightRed.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2522,7 +2522,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Blue>())
                     {
                         _enemyFatHightBlue = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Blue>();
-                        _enemyFatHightBlue.EnemyHP = _enemyFatHightBlue.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemyFatHightBlue.EnemyHP = _enemyFatHightBlue.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2542,7 +2542,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Purple>())
                     {
                         _enemySlimHightPurple = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Purple>();
-                        _enemySlimHightPurple.EnemyHP = _enemySlimHightPurple.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemySlimHightPurple.EnemyHP = _enemySlimHightPurple.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2562,7 +2562,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Red>())
                     {
                         _enemySlimHightRed = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Red>();
-                        _enemySlimHightRed.EnemyHP = _enemySlimHightRed.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemySlimHightRed.EnemyHP = _enemySlimHightRed.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2582,7 +2582,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Green>())
                     {
                         _enemySlimHightGreen = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Green>();
-                        _enemySlimHightGreen.EnemyHP = _enemySlimHightGreen.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemySlimHightGreen.EnemyHP = _enemySlimHightGreen.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2602,7 +2602,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Blue>())
                     {
                         _enemyFatLowBlue = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Blue>();
-                        _enemyFatLowBlue.EnemyHP = _enemyFatLowBlue.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemyFatLowBlue.EnemyHP = _enemyFatLowBlue.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2622,7 +2622,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Black>())
                     {
                         _enemyFatLowBlack = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Black>();
-                        _enemyFatLowBlack.EnemyHP = _enemyFatLowBlack.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemyFatLowBlack.EnemyHP = _enemyFatLowBlack.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2642,7 +2642,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Orange>())
                     {
                         _enemyFatLowOrange = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Orange>();
-                        _enemyFatLowOrange.EnemyHP = _enemyFatLowOrange.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemyFatLowOrange.EnemyHP = _enemyFatLowOrange.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2662,7 +2662,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_Gray>())
                     {
                         _enemySlimLowGray = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_Gray>();
-                        _enemySlimLowGray.EnemyHP = _enemySlimLowGray.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemySlimLowGray.EnemyHP = _enemySlimLowGray.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2682,7 +2682,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_Yellow>())
                     {
                         _enemySlimLowYellow = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_Yellow>();
-                        _enemySlimLowYellow.EnemyHP = _enemySlimLowYellow.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemySlimLowYellow.EnemyHP = _enemySlimLowYellow.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2702,7 +2702,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_White>())
                     {
                         _enemySlimLowWhite = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_White>();
-                        _enemySlimLowWhite.EnemyHP = _enemySlimLowWhite.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemySlimLowWhite.EnemyHP = _enemySlimLowWhite.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2722,7 +2722,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Boss_Farm>())
                     {
                         _enemyBossFarm = _hit.collider.gameObject.GetComponent<AI_Enemy_Boss_Farm>();
-                        _enemyBossFarm.EnemyHP = _enemyBossFarm.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemyBossFarm.EnemyHP = _enemyBossFarm.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2742,7 +2742,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Boss_Barn>())
                     {
                         _enemyBossBarn = _hit.collider.gameObject.GetComponent<AI_Enemy_Boss_Barn>();
-                        _enemyBossBarn.EnemyHP = _enemyBossBarn.EnemyHP - (int)_stats.Skill_01_Damage;
+                        _enemyBossBarn.EnemyHP = _enemyBossBarn.EnemyHP - _stats.Skill_01_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2812,7 +2812,7 @@ public class PlayerAtack : MonoBehaviour
                     if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Brown>())
                     {
                         _enemyFatHightBrown = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Brown>();
-                        _enemyFatHightBrown.EnemyHP = _enemyFatHightBrown.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemyFatHightBrown.EnemyHP = _enemyFatHightBrown.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2832,7 +2832,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Red>())
                     {
                         _enemyFatHightRed = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Red>();
-                        _enemyFatHightRed.EnemyHP = _enemyFatHightRed.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemyFatHightRed.EnemyHP = _enemyFatHightRed.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2852,7 +2852,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Blue>())
                     {
                         _enemyFatHightBlue = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Blue>();
-                        _enemyFatHightBlue.EnemyHP = _enemyFatHightBlue.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemyFatHightBlue.EnemyHP = _enemyFatHightBlue.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2872,7 +2872,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Purple>())
                     {
                         _enemySlimHightPurple = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Purple>();
-                        _enemySlimHightPurple.EnemyHP = _enemySlimHightPurple.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemySlimHightPurple.EnemyHP = _enemySlimHightPurple.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2892,7 +2892,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Red>())
                     {
                         _enemySlimHightRed = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Red>();
-                        _enemySlimHightRed.EnemyHP = _enemySlimHightRed.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemySlimHightRed.EnemyHP = _enemySlimHightRed.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2912,7 +2912,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Green>())
                     {
                         _enemySlimHightGreen = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Green>();
-                        _enemySlimHightGreen.EnemyHP = _enemySlimHightGreen.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemySlimHightGreen.EnemyHP = _enemySlimHightGreen.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2932,7 +2932,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Blue>())
                     {
                         _enemyFatLowBlue = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Blue>();
-                        _enemyFatLowBlue.EnemyHP = _enemyFatLowBlue.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemyFatLowBlue.EnemyHP = _enemyFatLowBlue.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2952,7 +2952,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Black>())
                     {
                         _enemyFatLowBlack = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Black>();
-                        _enemyFatLowBlack.EnemyHP = _enemyFatLowBlack.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemyFatLowBlack.EnemyHP = _enemyFatLowBlack.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2972,7 +2972,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Orange>())
                     {
                         _enemyFatLowOrange = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Orange>();
-                        _enemyFatLowOrange.EnemyHP = _enemyFatLowOrange.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemyFatLowOrange.EnemyHP = _enemyFatLowOrange.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -2992,7 +2992,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_Gray>())
                     {
                         _enemySlimLowGray = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_Gray>();
-                        _enemySlimLowGray.EnemyHP = _enemySlimLowGray.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemySlimLowGray.EnemyHP = _enemySlimLowGray.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -3012,7 +3012,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_Yellow>())
                     {
                         _enemySlimLowYellow = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_Yellow>();
-                        _enemySlimLowYellow.EnemyHP = _enemySlimLowYellow.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemySlimLowYellow.EnemyHP = _enemySlimLowYellow.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -3032,7 +3032,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_White>())
                     {
                         _enemySlimLowWhite = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_White>();
-                        _enemySlimLowWhite.EnemyHP = _enemySlimLowWhite.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemySlimLowWhite.EnemyHP = _enemySlimLowWhite.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -3052,7 +3052,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Boss_Farm>())
                     {
                         _enemyBossFarm = _hit.collider.gameObject.GetComponent<AI_Enemy_Boss_Farm>();
-                        _enemyBossFarm.EnemyHP = _enemyBossFarm.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemyBossFarm.EnemyHP = _enemyBossFarm.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -3072,7 +3072,7 @@ public class PlayerAtack : MonoBehaviour
                     else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Boss_Barn>())
                     {
                         _enemyBossBarn = _hit.collider.gameObject.GetComponent<AI_Enemy_Boss_Barn>();
-                        _enemyBossBarn.EnemyHP = _enemyBossBarn.EnemyHP - (int)_stats.Skill_02_Damage;
+                        _enemyBossBarn.EnemyHP = _enemyBossBarn.EnemyHP - _stats.Skill_02_Damage;
 
                         _hpBg.enabled = true;
                         _hpBar.enabled = true;
@@ -3139,7 +3139,7 @@ public class PlayerAtack : MonoBehaviour
                 if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Brown>())
                 {
                     _enemyFatHightBrown = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Brown>();
-                    _enemyFatHightBrown.EnemyHP = _enemyFatHightBrown.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemyFatHightBrown.EnemyHP = _enemyFatHightBrown.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3159,7 +3159,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Red>())
                 {
                     _enemyFatHightRed = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Red>();
-                    _enemyFatHightRed.EnemyHP = _enemyFatHightRed.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemyFatHightRed.EnemyHP = _enemyFatHightRed.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3179,7 +3179,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Blue>())
                 {
                     _enemyFatHightBlue = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Hight_Blue>();
-                    _enemyFatHightBlue.EnemyHP = _enemyFatHightBlue.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemyFatHightBlue.EnemyHP = _enemyFatHightBlue.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3199,7 +3199,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Purple>())
                 {
                     _enemySlimHightPurple = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Purple>();
-                    _enemySlimHightPurple.EnemyHP = _enemySlimHightPurple.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemySlimHightPurple.EnemyHP = _enemySlimHightPurple.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3219,7 +3219,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Red>())
                 {
                     _enemySlimHightRed = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Red>();
-                    _enemySlimHightRed.EnemyHP = _enemySlimHightRed.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemySlimHightRed.EnemyHP = _enemySlimHightRed.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3239,7 +3239,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Green>())
                 {
                     _enemySlimHightGreen = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Hight_Green>();
-                    _enemySlimHightGreen.EnemyHP = _enemySlimHightGreen.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemySlimHightGreen.EnemyHP = _enemySlimHightGreen.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3259,7 +3259,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Blue>())
                 {
                     _enemyFatLowBlue = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Blue>();
-                    _enemyFatLowBlue.EnemyHP = _enemyFatLowBlue.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemyFatLowBlue.EnemyHP = _enemyFatLowBlue.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3279,7 +3279,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Black>())
                 {
                     _enemyFatLowBlack = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Black>();
-                    _enemyFatLowBlack.EnemyHP = _enemyFatLowBlack.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemyFatLowBlack.EnemyHP = _enemyFatLowBlack.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3299,7 +3299,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Orange>())
                 {
                     _enemyFatLowOrange = _hit.collider.gameObject.GetComponent<AI_Enemy_Fat_Low_Orange>();
-                    _enemyFatLowOrange.EnemyHP = _enemyFatLowOrange.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemyFatLowOrange.EnemyHP = _enemyFatLowOrange.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3319,7 +3319,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_Gray>())
                 {
                     _enemySlimLowGray = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_Gray>();
-                    _enemySlimLowGray.EnemyHP = _enemySlimLowGray.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemySlimLowGray.EnemyHP = _enemySlimLowGray.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3339,7 +3339,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_Yellow>())
                 {
                     _enemySlimLowYellow = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_Yellow>();
-                    _enemySlimLowYellow.EnemyHP = _enemySlimLowYellow.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemySlimLowYellow.EnemyHP = _enemySlimLowYellow.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3359,7 +3359,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_White>())
                 {
                     _enemySlimLowWhite = _hit.collider.gameObject.GetComponent<AI_Enemy_Slim_Low_White>();
-                    _enemySlimLowWhite.EnemyHP = _enemySlimLowWhite.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemySlimLowWhite.EnemyHP = _enemySlimLowWhite.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3379,7 +3379,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Boss_Farm>())
                 {
                     _enemyBossFarm = _hit.collider.gameObject.GetComponent<AI_Enemy_Boss_Farm>();
-                    _enemyBossFarm.EnemyHP = _enemyBossFarm.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemyBossFarm.EnemyHP = _enemyBossFarm.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
@@ -3399,7 +3399,7 @@ public class PlayerAtack : MonoBehaviour
                 else if (_hit.collider.gameObject.GetComponent<AI_Enemy_Boss_Barn>())
                 {
                     _enemyBossBarn = _hit.collider.gameObject.GetComponent<AI_Enemy_Boss_Barn>();
-                    _enemyBossBarn.EnemyHP = _enemyBossBarn.EnemyHP - (int)_stats.Skill_03_Damage;
+                    _enemyBossBarn.EnemyHP = _enemyBossBarn.EnemyHP - _stats.Skill_03_Damage;
 
                     _hpBg.enabled = true;
                     _hpBar.enabled = true;
