@@ -151,10 +151,6 @@ public class Personalization : MonoBehaviour
     private int _defenceAddStats;
     private int _damageAddStats;
 
-    private float Defence;
-    private int HP;
-    private int _level;
-
     private GameObject _eqDefaultBoots;
     private GameObject _eqOneBoots;
     private GameObject _eqTwoBoots;
@@ -261,8 +257,7 @@ public class Personalization : MonoBehaviour
         _activate_Stats_Defence.SetActive(false);
 
         _nickname.text = _stats.PlayerName;
-        _level = PlayerPrefs.GetInt("Level");
-        _currlevelText.text = "CURRENT LEVEL : " + _level;
+        _currlevelText.text = "CURRENT LEVEL : " + PlayerPrefs.GetInt("Level");
     }
 
     private void Update()
@@ -504,17 +499,17 @@ public class Personalization : MonoBehaviour
 
                 if (_twoHelmetCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _twoHelmetDef;
-                    HP = _stats.PlayerHP -= _twoHelmetHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _twoHelmetDef;
+                    _stats.PlayerHP -= _twoHelmetHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
                 else if (_threeHelmetCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _threeHelmetDef;
-                    HP = _stats.PlayerHP -= _threeHelmetHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _threeHelmetDef;
+                    _stats.PlayerHP -= _threeHelmetHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
 
                 GameObject.Find("Helmet_Button").GetComponent<Image>().sprite = _oneHelmet;
@@ -528,10 +523,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoHelmet.SetActive(false);
                 _eqThreeHelmet.SetActive(false);
 
-                HP = _stats.PlayerHP += _oneHelmetHp;
-                Defence = _stats.PlayerDefenceStandart += _oneHelmetDef;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerHP += _oneHelmetHp;
+                _stats.PlayerDefenceStandart += _oneHelmetDef;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
 
 
             }
@@ -546,10 +541,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoHelmet.SetActive(false);
                 _eqThreeHelmet.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart -= _oneHelmetDef;
-                HP = _stats.PlayerHP -= _oneHelmetHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart -= _oneHelmetDef;
+                _stats.PlayerHP -= _oneHelmetHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
         }
     }
@@ -566,17 +561,17 @@ public class Personalization : MonoBehaviour
 
                 if (_oneHelmetCheck)
                 {
-                    HP = _stats.PlayerHP -= _oneHelmetHp;
-                    Defence = _stats.PlayerDefenceStandart -= _oneHelmetDef;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerHP -= _oneHelmetHp;
+                    _stats.PlayerDefenceStandart -= _oneHelmetDef;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
                 else if (_threeHelmetCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _threeHelmetDef;
-                    HP = _stats.PlayerHP -= _threeHelmetHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _threeHelmetDef;
+                    _stats.PlayerHP -= _threeHelmetHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
 
 
@@ -591,10 +586,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoHelmet.SetActive(true);
                 _eqThreeHelmet.SetActive(false);
 
-                HP = _stats.PlayerHP += _twoHelmetHp;
-                Defence = _stats.PlayerDefenceStandart += _twoHelmetDef;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerHP += _twoHelmetHp;
+                _stats.PlayerDefenceStandart += _twoHelmetDef;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
             else
             {
@@ -607,10 +602,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoHelmet.SetActive(false);
                 _eqThreeHelmet.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart -= _twoHelmetDef;
-                HP = _stats.PlayerHP -= _twoHelmetHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart -= _twoHelmetDef;
+                _stats.PlayerHP -= _twoHelmetHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
         }
     }
@@ -626,17 +621,17 @@ public class Personalization : MonoBehaviour
 
                 if (_oneHelmetCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _oneHelmetDef;
-                    HP = _stats.PlayerHP -= _oneHelmetHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _oneHelmetDef;
+                    _stats.PlayerHP -= _oneHelmetHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
                 else if (_twoHelmetCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _twoHelmetDef;
-                    HP = _stats.PlayerHP -= _twoHelmetHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _twoHelmetDef;
+                    _stats.PlayerHP -= _twoHelmetHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
 
                 GameObject.Find("Helmet_Button").GetComponent<Image>().sprite = _threeHelmet;
@@ -650,10 +645,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoHelmet.SetActive(false);
                 _eqThreeHelmet.SetActive(true);
 
-                Defence = _stats.PlayerDefenceStandart += _threeHelmetDef;
-                HP = _stats.PlayerHP += _threeHelmetHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart += _threeHelmetDef;
+                _stats.PlayerHP += _threeHelmetHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
             else
             {
@@ -666,10 +661,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoHelmet.SetActive(false);
                 _eqThreeHelmet.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart -= _threeHelmetDef;
-                HP = _stats.PlayerHP -= _threeHelmetHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart -= _threeHelmetDef;
+                _stats.PlayerHP -= _threeHelmetHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
         }
     }
@@ -724,17 +719,17 @@ public class Personalization : MonoBehaviour
 
                 if (_twoChestCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _twoChestDef;
-                    HP = _stats.PlayerHP -= _twoChestHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _twoChestDef;
+                    _stats.PlayerHP -= _twoChestHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
                 else if (_threeChestCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _threeChestDef;
-                    HP = _stats.PlayerHP -= _threeChestHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _threeChestDef;
+                    _stats.PlayerHP -= _threeChestHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
 
                 GameObject.Find("Chest_Button").GetComponent<Image>().sprite = _oneChest;
@@ -749,10 +744,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoChest.SetActive(false);
                 _eqThreeChest.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart += _oneChestDef;
-                HP = _stats.PlayerHP += _oneChestHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart += _oneChestDef;
+                _stats.PlayerHP += _oneChestHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
             else
             {
@@ -766,10 +761,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoChest.SetActive(false);
                 _eqThreeChest.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart -= _oneChestDef;
-                HP = _stats.PlayerHP -= _oneChestHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart -= _oneChestDef;
+                _stats.PlayerHP -= _oneChestHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
         }
     }
@@ -785,17 +780,17 @@ public class Personalization : MonoBehaviour
 
                 if (_oneChestCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _oneChestDef;
-                    HP = _stats.PlayerHP -= _oneChestHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _oneChestDef;
+                    _stats.PlayerHP -= _oneChestHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
                 else if (_threeChestCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _threeChestDef;
-                    HP = _stats.PlayerHP -= _threeChestHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _threeChestDef;
+                    _stats.PlayerHP -= _threeChestHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
 
                 GameObject.Find("Chest_Button").GetComponent<Image>().sprite = _twoChest;
@@ -810,10 +805,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoChest.SetActive(true);
                 _eqThreeChest.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart += _twoChestDef;
-                HP = _stats.PlayerHP += _twoChestHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart += _twoChestDef;
+                _stats.PlayerHP += _twoChestHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
             else
             {
@@ -827,10 +822,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoChest.SetActive(false);
                 _eqThreeChest.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart -= _twoChestDef;
-                HP = _stats.PlayerHP -= _twoChestHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart -= _twoChestDef;
+                _stats.PlayerHP -= _twoChestHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
         }
     }
@@ -846,17 +841,17 @@ public class Personalization : MonoBehaviour
 
                 if (_oneChestCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _oneChestDef;
-                    HP = _stats.PlayerHP -= _oneChestHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _oneChestDef;
+                    _stats.PlayerHP -= _oneChestHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
                 else if (_twoChestCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _twoChestDef;
-                    HP = _stats.PlayerHP -= _twoChestHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _twoChestDef;
+                    _stats.PlayerHP -= _twoChestHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
 
                 GameObject.Find("Chest_Button").GetComponent<Image>().sprite = _threeChest;
@@ -871,10 +866,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoChest.SetActive(false);
                 _eqThreeChest.SetActive(true);
 
-                Defence = _stats.PlayerDefenceStandart += _threeChestDef;
-                HP = _stats.PlayerHP += _threeChestHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart += _threeChestDef;
+                _stats.PlayerHP += _threeChestHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
             else
             {
@@ -888,10 +883,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoChest.SetActive(false);
                 _eqThreeChest.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart -= _threeChestDef;
-                HP = _stats.PlayerHP -= _threeChestHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart -= _threeChestDef;
+                _stats.PlayerHP -= _threeChestHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
         }
     }
@@ -946,17 +941,17 @@ public class Personalization : MonoBehaviour
 
                 if (_twoPantsCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _twoPantsDef;
-                    HP = _stats.PlayerHP -= _twoPantsHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _twoPantsDef;
+                    _stats.PlayerHP -= _twoPantsHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
                 else if (_threePantsCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _threePantsDef;
-                    HP = _stats.PlayerHP -= _threePantsHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _threePantsDef;
+                    _stats.PlayerHP -= _threePantsHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
 
                 GameObject.Find("Pants_Button").GetComponent<Image>().sprite = _onePants;
@@ -971,10 +966,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoPants.SetActive(false);
                 _eqThreePants.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart += _onePantsDef;
-                HP = _stats.PlayerHP += _onePantsHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart += _onePantsDef;
+                _stats.PlayerHP += _onePantsHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
             else
             {
@@ -988,10 +983,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoPants.SetActive(false);
                 _eqThreePants.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart -= _onePantsDef;
-                HP = _stats.PlayerHP -= _onePantsHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart -= _onePantsDef;
+                _stats.PlayerHP -= _onePantsHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
         }
     }
@@ -1007,17 +1002,17 @@ public class Personalization : MonoBehaviour
 
                 if (_onePantsCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _onePantsDef;
-                    HP = _stats.PlayerHP -= _onePantsHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _onePantsDef;
+                    _stats.PlayerHP -= _onePantsHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
                 else if (_threePantsCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _threePantsDef;
-                    HP = _stats.PlayerHP -= _threePantsHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _threePantsDef;
+                    _stats.PlayerHP -= _threePantsHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
 
                 GameObject.Find("Pants_Button").GetComponent<Image>().sprite = _twoPants;
@@ -1032,10 +1027,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoPants.SetActive(true);
                 _eqThreePants.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart += _twoPantsDef;
-                HP = _stats.PlayerHP += _twoPantsHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart += _twoPantsDef;
+                _stats.PlayerHP += _twoPantsHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
             else
             {
@@ -1049,10 +1044,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoPants.SetActive(false);
                 _eqThreePants.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart -= _twoPantsDef;
-                HP = _stats.PlayerHP -= _twoPantsHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart -= _twoPantsDef;
+                _stats.PlayerHP -= _twoPantsHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
         }
     }
@@ -1068,17 +1063,17 @@ public class Personalization : MonoBehaviour
 
                 if (_onePantsCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _onePantsDef;
-                    HP = _stats.PlayerHP -= _onePantsHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _onePantsDef;
+                    _stats.PlayerHP -= _onePantsHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
                 else if (_twoPantsCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _twoPantsDef;
-                    HP = _stats.PlayerHP -= _twoPantsHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _twoPantsDef;
+                    _stats.PlayerHP -= _twoPantsHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
 
                 GameObject.Find("Pants_Button").GetComponent<Image>().sprite = _threePants;
@@ -1093,10 +1088,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoPants.SetActive(false);
                 _eqThreePants.SetActive(true);
 
-                Defence = _stats.PlayerDefenceStandart += _threePantsDef;
-                HP = _stats.PlayerHP += _threePantsHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart += _threePantsDef;
+                _stats.PlayerHP += _threePantsHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
             else
             {
@@ -1110,10 +1105,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoPants.SetActive(false);
                 _eqThreePants.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart -= _threePantsDef;
-                HP = _stats.PlayerHP -= _threePantsHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart -= _threePantsDef;
+                _stats.PlayerHP -= _threePantsHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
         }
     }
@@ -1168,17 +1163,17 @@ public class Personalization : MonoBehaviour
 
                 if (_twoBootsCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _twoBootsDef;
-                    HP = _stats.PlayerHP -= _twoBootsHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _twoBootsDef;
+                    _stats.PlayerHP -= _twoBootsHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
                 else if (_threeBootsCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _threeBootsDef;
-                    HP = _stats.PlayerHP -= _threeBootsHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _threeBootsDef;
+                    _stats.PlayerHP -= _threeBootsHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
 
                 GameObject.Find("Boots_Button").GetComponent<Image>().sprite = _oneBoots;
@@ -1193,10 +1188,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoBoots.SetActive(false);
                 _eqThreeBoots.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart += _oneBootsDef;
-                HP = _stats.PlayerHP += _oneBootsHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart += _oneBootsDef;
+                _stats.PlayerHP += _oneBootsHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
             else
             {
@@ -1210,10 +1205,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoBoots.SetActive(false);
                 _eqThreeBoots.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart -= _oneBootsDef;
-                HP = _stats.PlayerHP -= _oneBootsHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart -= _oneBootsDef;
+                _stats.PlayerHP -= _oneBootsHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
         }
     }
@@ -1229,17 +1224,17 @@ public class Personalization : MonoBehaviour
 
                 if (_oneBootsCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _oneBootsDef;
-                    HP = _stats.PlayerHP -= _oneBootsHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _oneBootsDef;
+                    _stats.PlayerHP -= _oneBootsHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
                 else if (_threeBootsCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _threeBootsDef;
-                    HP = _stats.PlayerHP -= _threeBootsHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _threeBootsDef;
+                    _stats.PlayerHP -= _threeBootsHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
 
                 GameObject.Find("Boots_Button").GetComponent<Image>().sprite = _twoBoots;
@@ -1254,10 +1249,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoBoots.SetActive(true);
                 _eqThreeBoots.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart += _twoBootsDef;
-                HP = _stats.PlayerHP += _twoBootsHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart += _twoBootsDef;
+                _stats.PlayerHP += _twoBootsHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
             else
             {
@@ -1271,10 +1266,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoBoots.SetActive(false);
                 _eqThreeBoots.SetActive(false);
 
-                Defence = _stats.PlayerDefenceStandart -= _twoBootsDef;
-                HP = _stats.PlayerHP -= _twoBootsHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart -= _twoBootsDef;
+                _stats.PlayerHP -= _twoBootsHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
         }
     }
@@ -1290,17 +1285,17 @@ public class Personalization : MonoBehaviour
 
                 if (_oneBootsCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _oneBootsDef;
-                    HP = _stats.PlayerHP -= _oneBootsHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _oneBootsDef;
+                    _stats.PlayerHP -= _oneBootsHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
                 else if (_twoBootsCheck)
                 {
-                    Defence = _stats.PlayerDefenceStandart -= _twoBootsDef;
-                    HP = _stats.PlayerHP -= _twoBootsHp;
-                    PlayerPrefs.SetFloat("CurrDefence", Defence);
-                    PlayerPrefs.SetInt("CurrHealth", HP);
+                    _stats.PlayerDefenceStandart -= _twoBootsDef;
+                    _stats.PlayerHP -= _twoBootsHp;
+                    PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                    PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
                 }
 
                 GameObject.Find("Boots_Button").GetComponent<Image>().sprite = _threeBoots;
@@ -1315,10 +1310,10 @@ public class Personalization : MonoBehaviour
                 _eqTwoBoots.SetActive(false);
                 _eqThreeBoots.SetActive(true);
 
-                Defence = _stats.PlayerDefenceStandart += _threeBootsDef;
-                HP = _stats.PlayerHP += _threeBootsHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart += _threeBootsDef;
+                _stats.PlayerHP += _threeBootsHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
             else
             {
@@ -1333,10 +1328,10 @@ public class Personalization : MonoBehaviour
                 _eqThreeBoots.SetActive(false);
 
 
-                Defence = _stats.PlayerDefenceStandart -= _threeBootsDef;
-                HP = _stats.PlayerHP -= _threeBootsHp;
-                PlayerPrefs.SetFloat("CurrDefence", Defence);
-                PlayerPrefs.SetInt("CurrHealth", HP);
+                _stats.PlayerDefenceStandart -= _threeBootsDef;
+                _stats.PlayerHP -= _threeBootsHp;
+                PlayerPrefs.SetFloat("CurrDefence", _stats.PlayerDefenceStandart);
+                PlayerPrefs.SetInt("CurrHealth", _stats.PlayerHP);
             }
         }
     }

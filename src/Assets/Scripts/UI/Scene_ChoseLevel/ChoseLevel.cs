@@ -37,10 +37,8 @@ public class ChoseLevel : MonoBehaviour
 
         if (_tb.FarmCDBool)
         {
-            float t = _tb.FarmCDFloat;
-
             _timerBossFarmImage.SetActive(true);
-            _timerBossFarmFillAmount.fillAmount = t / 600f;
+            _timerBossFarmFillAmount.fillAmount = _tb.FarmCDFloat / 600f;
         }
         else if (!_tb.FarmCDBool)
         {
@@ -49,10 +47,8 @@ public class ChoseLevel : MonoBehaviour
 
         if (_tb.BarnCDBool)
         {
-            float t = _tb.BarnCDFloat;
-
             _timerBossBarnImage.SetActive(true);
-            _timerBossBarnFillAmount.fillAmount = t/900f;
+            _timerBossBarnFillAmount.fillAmount = _tb.BarnCDFloat / 900f;
         }
         else if (!_tb.BarnCDBool)
         {
