@@ -19,7 +19,7 @@ public class AI_Enemy_Boss_Barn : MonoBehaviour
     private float _atackSpeed;
     private int _randDrop;
     private int _barnBossItemChance;
-    private int _randBossFarm;
+    private int _randBossBarn;
     [SerializeField] private Text _itemGetText;
     private int _randItem;
     //                             BOSS >>>>>>>>>>>>

@@ -55,7 +55,7 @@ public class AI_Enemy_Fat_Hight_Brown : MonoBehaviour
     public bool GetHitR { get => _getHitR; set => _getHitR = value; }
     #endregion
 
-    #region PRIVATE_DADA
+    #region PRIVATE_DATA
     private bool _run;
     private bool _atackL;
     private bool _atackR;

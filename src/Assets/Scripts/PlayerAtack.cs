@@ -42,8 +42,8 @@ public class PlayerAtack : MonoBehaviour
     [SerializeField] private Image _hpBg, _hpBar;
     [SerializeField] private Text _hpText;
     private float _currHP;
-    private int _itemForks;
-    private int _itemShovel;
+    private int _damageForks;
+    private int _damageShovel;
     private bool _boolForks;
     private bool _boolShovel;
     private GameObject _buttonDropItemShovel;
@@ -76,7 +76,7 @@ public class PlayerAtack : MonoBehaviour
     public bool EnableSlimLowGray { get => _enableSlimLowGray; set { } }
     public bool EnableSlimLowWhite { get => _enableSlimLowWhite; set { } }
     public bool EnableSlimLowYellow { get => _enableSlimLowYellow; set { } }
-    public bool EnbaleBossBarn { get => _enableBossBarn; set { } }
+    public bool EnableBossBarn { get => _enableBossBarn; set { } }
     public bool EnableBossFarm { get => _enableBossFarm; set { } }
 
     public GameObject Enable_Skill01 { get => _skill_01_Button; set => _skill_01_Button = value; }
@@ -89,8 +89,8 @@ public class PlayerAtack : MonoBehaviour
     public GameObject Enable_ForksModel { get => _forksModel; set => _forksModel = value; }
     public GameObject Enable_ShovelModel { get => _shovelModel; set => _shovelModel = value; }
     public GameObject Enable_AtackButton { get => _atack_Button; set => _atack_Button = value; }
-    public int DamageForks { get => _itemForks; set => _itemForks = value; }
-    public int DamageShovel { get => _itemShovel; set => _itemShovel = value; }
+    public int DamageForks { get => _damageForks; set => _damageForks = value; }
+    public int DamageShovel { get => _damageShovel; set => _damageShovel = value; }
     public bool ActiveShovel { get => _buttonDropItemShovelBool; set => _buttonDropItemShovelBool  = value; }
     public bool ActiveForks { get => _buttonDropItemForksBool; set => _buttonDropItemForksBool  = value; }
     public bool Get_Hit_L { get => _get_Hit_LAnim; set { } }
@@ -128,7 +128,7 @@ public class PlayerAtack : MonoBehaviour
     private Animator _animator;
     private UI _ui;
     private bool _useOneTime;
-    private bool _blockAnim, _dodjeAnim, _atack_LAnim, _atack_RAnim, _atack_Skill01_LAnim, _atack_Skill01_RAnim, _atack_Skill02_LAnim, _atack_Skill02_RAnim, _atack_Skill03_LAnim, _atack_Skill03_RAnim, _atack_ShovelAnim, _atack_FrokAnim, _get_Hit_LAnim, _get_Hit_RAnim, _dodgeLeftAnim, _dodgeRightAnim, _dodgeUpAnim, _dodgeDownAnim;
+    private bool _blockAnim, _dodjeAnim, _atack_LAnim, _atack_RAnim, _atack_Skill01_LAnim, _atack_Skill01_RAnim, _atack_Skill02_LAnim, _atack_Skill02_RAnim, _atack_Skill03_LAnim, _atack_Skill03_RAnim, _atack_ShovelAnim, _atack_ForkAnim, _get_Hit_LAnim, _get_Hit_RAnim, _dodgeLeftAnim, _dodgeRightAnim, _dodgeUpAnim, _dodgeDownAnim;
     private GameObject _shovel_01_Button, _shovel_02_Button, _forks_01_Button, _forks_02_Button, _skill_01_Button, _skill_02_Button, _skill_03_Button, _atack_Button, _shovelModel, _forksModel;
     bool _dodge_Up_Timer_bool, _dodge_Down_Timer_bool, _dodge_Left_Timer_bool, _dodge_Right_Timer_bool;
     private float _timer_dodge_Up_float, _timer_dodge_Down_float, _timer_dodge_Left_float, _timer_dodge_Right_float; 
@@ -228,8 +228,8 @@ public class PlayerAtack : MonoBehaviour
         _boolForks = false;
         _boolShovel = false;
 
-        _itemForks = 25;
-        _itemShovel = 15;
+        _damageForks = 25;
+        _damageShovel = 15;
         
 
         if (_enableFatHightBrown == true) 
@@ -333,7 +333,7 @@ public class PlayerAtack : MonoBehaviour
         _animator.SetBool("Atack_Skill03_L", _atack_Skill03_LAnim);
         _animator.SetBool("Atack_Skill03_R", _atack_Skill03_RAnim);
         _animator.SetBool("Atack_Shovel", _atack_ShovelAnim);
-        _animator.SetBool("Atack_Fork", _atack_FrokAnim);
+        _animator.SetBool("Atack_Fork", _atack_ForkAnim);
         _animator.SetBool("Get_Hit_L", _get_Hit_LAnim);
         _animator.SetBool("Get_Hit_R", _get_Hit_RAnim);
 
@@ -574,7 +574,7 @@ public class PlayerAtack : MonoBehaviour
         if (_timerBoolForks01 == false)
         {
             _atack_ShovelAnim = false;
-            _atack_FrokAnim = false;
+            _atack_ForkAnim = false;
             _skill01ForksBar.fillAmount = _timerForks01 / 3f;
             _timerForks01 -= Time.deltaTime;
 
@@ -588,7 +588,7 @@ public class PlayerAtack : MonoBehaviour
         if (_timerBoolForks02 == false)
         {
             _atack_ShovelAnim = false;
-            _atack_FrokAnim = false;
+            _atack_ForkAnim = false;
             _skill02ForksBar.fillAmount = _timerForks02 / 5f;
             _timerForks02 -= Time.deltaTime;
 
@@ -602,7 +602,7 @@ public class PlayerAtack : MonoBehaviour
         if (_timerBoolShovel01 == false)
         {
             _atack_ShovelAnim = false;
-            _atack_FrokAnim = false;
+            _atack_ForkAnim = false;
             _skill01ShovelBar.fillAmount = _timerShovel01 / 3f;
             _timerShovel01 -= Time.deltaTime;
 
@@ -616,7 +616,7 @@ public class PlayerAtack : MonoBehaviour
         if (_timerBoolShovel02 == false)
         {
             _atack_ShovelAnim = false;
-            _atack_FrokAnim = false;
+            _atack_ForkAnim = false;
             _skill02ShovelBar.fillAmount = _timerShovel02 / 5f;
             _timerShovel02 -= Time.deltaTime;
 
@@ -647,12 +647,12 @@ public class PlayerAtack : MonoBehaviour
 
         if (_boolForks == true)
         {
-            _stats.PlayerDamage -= _itemForks;
+            _stats.PlayerDamage -= _damageForks;
         }
         
         if (_boolShovel == true)
         {
-            _stats.PlayerDamage -= _itemShovel;
+            _stats.PlayerDamage -= _damageShovel;
         }
 
         _atack_Button.SetActive(true);
@@ -698,7 +698,7 @@ public class PlayerAtack : MonoBehaviour
 
         if (_boolForks == true)
         {
-            _stats.PlayerDamage -= _itemForks;
+            _stats.PlayerDamage -= _damageForks;
         }
 
         _atack_Button.SetActive(true);
@@ -731,7 +731,7 @@ public class PlayerAtack : MonoBehaviour
 
         if (_boolShovel == true)
         {
-            _stats.PlayerDamage -= _itemShovel;
+            _stats.PlayerDamage -= _damageShovel;
         }
 
         _atack_Button.SetActive(true);
@@ -1076,7 +1076,7 @@ public class PlayerAtack : MonoBehaviour
         {
             if (_timerBoolForks01 == true && _block == false)
             {
-                _atack_FrokAnim = true;
+                _atack_ForkAnim = true;
 
 
                 _timerBoolForks01 = false;
@@ -1369,7 +1369,7 @@ public class PlayerAtack : MonoBehaviour
         {
             if (_timerBoolForks01 == true && _block == false)
             {
-                _atack_FrokAnim = true;
+                _atack_ForkAnim = true;
 
 
                 _timerBoolForks01 = false;
@@ -1692,7 +1692,7 @@ public class PlayerAtack : MonoBehaviour
         {
             if (_timerBoolShovel01 == true && _block == false)
             {
-                _atack_FrokAnim = true;
+                _atack_ForkAnim = true;
 
 
                 _timerBoolShovel01 = false;
@@ -1985,7 +1985,7 @@ public class PlayerAtack : MonoBehaviour
         {
             if (_timerBoolShovel01 == true && _block == false)
             {
-                _atack_FrokAnim = true;
+                _atack_ForkAnim = true;
 
 
                 _timerBoolShovel01 = false;
