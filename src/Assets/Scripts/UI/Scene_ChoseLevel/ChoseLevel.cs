@@ -251,9 +251,9 @@ public class ChoseLevel : MonoBehaviour
         }
     }
 
-    private void SpriteLevelStatus(int i, string s)
+    private void SpriteLevelStatus(int i, string status)
     {
-        if (s == "Complited")
+        if (status == "Complited")
         {
             if (i == 0)
             {
@@ -326,7 +326,7 @@ public class ChoseLevel : MonoBehaviour
             }
         }
 
-        if (s == "Closed")
+        if (status == "Closed")
         {
             if (i == 0)
             {
@@ -399,7 +399,7 @@ public class ChoseLevel : MonoBehaviour
             }
         }
 
-        if (s == "Open")
+        if (status == "Open")
         {
             if (i == 0)
             {
